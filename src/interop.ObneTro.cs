@@ -8,10 +8,10 @@ namespace ObneTro
     /// <remarks>
     /// The Event Provider will populate the appropriate delegate when a client subscribes to an event.
     /// </remarks>
+    // This class wraps the incoming sink as a COM object
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public // This class wraps the incoming sink as a COM object
-    sealed class IAppEvents_SinkHelper : IAppEvents
+    public sealed class IAppEvents_SinkHelper : IAppEvents
     {
         
         /// <summary>
