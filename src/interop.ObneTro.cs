@@ -224,23 +224,7 @@ namespace ObneTro
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             // Interface identifier of the source interface, used to ask the container for the
             // matching connection point.
-            System.Guid tmpGuid = new System.Guid(new byte[] {
-                    ((byte)(103)),
-                    ((byte)(171)),
-                    ((byte)(91)),
-                    ((byte)(193)),
-                    ((byte)(187)),
-                    ((byte)(82)),
-                    ((byte)(100)),
-                    ((byte)(70)),
-                    ((byte)(140)),
-                    ((byte)(157)),
-                    ((byte)(232)),
-                    ((byte)(204)),
-                    ((byte)(26)),
-                    ((byte)(26)),
-                    ((byte)(76)),
-                    ((byte)(68))});
+            System.Guid tmpGuid = typeof(ObneTro.IAppEvents).GUID;
             
             // Find an IConnectionPoint on the source object that supports the event strongly typed as System.Type
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out pConnectionPoint);
