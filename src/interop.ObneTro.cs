@@ -221,16 +221,13 @@ namespace ObneTro
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             // Interface identifier of the source interface, used to ask the container for the
             // matching connection point.
             System.Guid tmpGuid = typeof(ObneTro.IAppEvents).GUID;
             
             // Find an IConnectionPoint on the source object that supports the event strongly typed as System.Type
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out pConnectionPoint);
-            
             // Store away the result so we can call Advise/Unadvise later on.
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out this.m_ConnectionPoint);
             
             // A fresh list is created on every Init; the list is nulled whenever the connection
             // point is released, so the two are always both set or both null.
