@@ -286,9 +286,7 @@ namespace ObneTro
                         // has the same target and method, not only the same instance. Only the
                         // first match is removed. A handler added twice owns two sinks and must be
                         // removed twice.
-                        if ((((pSinkHelper.m_OnGetDataDelegate != null) 
-                                    && (pSinkHelper.m_OnGetDataDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnGetDataDelegate != null) && pSinkHelper.m_OnGetDataDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -362,9 +360,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnStartStoringDelegate != null) 
-                                    && (pSinkHelper.m_OnStartStoringDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnStartStoringDelegate != null) && pSinkHelper.m_OnStartStoringDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -430,9 +426,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnStopStoringDelegate != null) 
-                                    && (pSinkHelper.m_OnStopStoringDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnStopStoringDelegate != null) && pSinkHelper.m_OnStopStoringDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -499,9 +493,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnTriggerDelegate != null) 
-                                    && (pSinkHelper.m_OnTriggerDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnTriggerDelegate != null) && pSinkHelper.m_OnTriggerDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -568,9 +560,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnExceptionDelegate != null) 
-                                    && (pSinkHelper.m_OnExceptionDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnExceptionDelegate != null) && pSinkHelper.m_OnExceptionDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -637,9 +627,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnTriggerStopDelegate != null) 
-                                    && (pSinkHelper.m_OnTriggerStopDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnTriggerStopDelegate != null) && pSinkHelper.m_OnTriggerStopDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -705,9 +693,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnAlarmDelegate != null) 
-                                    && (pSinkHelper.m_OnAlarmDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnAlarmDelegate != null) && pSinkHelper.m_OnAlarmDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -774,9 +760,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnExitDelegate != null) 
-                                    && (pSinkHelper.m_OnExitDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnExitDelegate != null) && pSinkHelper.m_OnExitDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -843,9 +827,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnEventDelegate != null) 
-                                    && (pSinkHelper.m_OnEventDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnEventDelegate != null) && pSinkHelper.m_OnEventDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -912,9 +894,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnDataLostDelegate != null) 
-                                    && (pSinkHelper.m_OnDataLostDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnDataLostDelegate != null) && pSinkHelper.m_OnDataLostDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -981,9 +961,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnGetTimeDelegate != null) 
-                                    && (pSinkHelper.m_OnGetTimeDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnGetTimeDelegate != null) && pSinkHelper.m_OnGetTimeDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -1049,9 +1027,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnMessageBoxDelegate != null) 
-                                    && (pSinkHelper.m_OnMessageBoxDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnMessageBoxDelegate != null) && pSinkHelper.m_OnMessageBoxDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
@@ -1117,9 +1093,7 @@ namespace ObneTro
                     for (int nCurrent = 0; (nCurrent < nCount); nCurrent = (nCurrent + 1))
                     {
                         ObneTro.IAppEvents_SinkHelper pSinkHelper = ((ObneTro.IAppEvents_SinkHelper)(m_aEventSinkHelpers[nCurrent]));
-                        if ((((pSinkHelper.m_OnProgressDelegate != null) 
-                                    && (pSinkHelper.m_OnProgressDelegate.Equals(value) == true)) 
-                                    == true))
+                        if (((pSinkHelper.m_OnProgressDelegate != null) && pSinkHelper.m_OnProgressDelegate.Equals(value)))
                         {
                             // Remove this sink from the list of sink helpers.
                             m_aEventSinkHelpers.RemoveAt(nCurrent);
