@@ -250,12 +250,10 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
                 // Each subscription gets its own sink and its own Advise call, so the source holds
                 // one connection per handler rather than one shared connection. The cookie
                 // returned here is the only way to Unadvise this sink later.
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 // The delegate is set after Advise returns. A callback arriving in between finds
                 // the field still null and is skipped by the sink's null check rather than
                 // failing.
@@ -332,9 +330,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnStartStoringDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -399,9 +395,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnStopStoringDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -465,9 +459,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnTriggerDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -533,9 +525,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnExceptionDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -599,9 +589,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnTriggerStopDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -666,9 +654,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnAlarmDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -733,9 +719,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnExitDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -800,9 +784,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnEventDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -867,9 +849,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnDataLostDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -934,9 +914,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnGetTimeDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -1000,9 +978,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnMessageBoxDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
@@ -1066,9 +1042,7 @@ namespace ObneTro
                 }
                 // Create a new Event Sink Helper and store away the information necessary to Unadvise later...
                 ObneTro.IAppEvents_SinkHelper pSinkHelper = new ObneTro.IAppEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(pSinkHelper, out dwCookie);
-                pSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(pSinkHelper, out pSinkHelper.m_dwCookie);
                 pSinkHelper.m_OnProgressDelegate = value;
                 m_aEventSinkHelpers.Add(pSinkHelper);
             }
